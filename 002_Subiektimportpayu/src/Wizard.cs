@@ -23,7 +23,6 @@ namespace Subiekt_import_payu
         /// </summary>
         public bool bladSubiekta = false;
         bool demo;
-        string nip;
         string plikWyciagu = null;
         /// <summary>
         /// Read from the combo boxes on the UI thread before the worker starts.
@@ -38,7 +37,6 @@ namespace Subiekt_import_payu
         {
             InitializeComponent();
             this.demo = demo;
-            this.nip = nip;
             var daneDodatku = UstawieniaGlobalne.Pobierz_DaneDodatku();
             this.Text = daneDodatku.Nazwa + " " + daneDodatku.Wersja + (demo ? " - wersja demo" : "");
 
