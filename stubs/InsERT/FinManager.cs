@@ -123,9 +123,14 @@ namespace InsERT
             if (RachunekId > 0)
                 e.SetAttributeValue("Rachunek", RachunekId);
             e.SetAttributeValue("Data", ((DateTime)Data).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
-            e.SetAttributeValue("Wartosc", Subiekt.Kwota(Wartosc));
-            e.SetAttributeValue("Pozostalo", Subiekt.Kwota(WartoscBiezacaWaluta));
+            e.SetAttributeValue("Wartosc", Kwota(Wartosc));
+            e.SetAttributeValue("Pozostalo", Kwota(WartoscBiezacaWaluta));
             e.SetAttributeValue("Tytulem", Tytulem);
+        }
+
+        static string Kwota(decimal kwota)
+        {
+            return kwota.ToString("0.00", CultureInfo.InvariantCulture);
         }
 
         public void Zamknij()

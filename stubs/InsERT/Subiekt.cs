@@ -3,7 +3,6 @@
 // file, loaded on connect and written back by FinDokument.Zapisz.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -60,11 +59,6 @@ namespace InsERT
         internal void Zapisz()
         {
             Dane.Save(plikDanych);
-        }
-
-        internal static string Kwota(decimal kwota)
-        {
-            return kwota.ToString("0.00", CultureInfo.InvariantCulture);
         }
     }
 
