@@ -52,5 +52,36 @@ namespace Subiekt_import_payu.Testy
             Assert.Equal("950.00", Dane.Pozostalo("Rozrachunek", 1));
             Assert.Equal("10.00", Dane.Pozostalo("Wplata", 6));
         }
+
+        /// <summary>
+        /// The worker's own thread writes to a full log, with cross-thread calls checked.
+        /// </summary>
+        [Fact]
+        public void PelnyLogZWatkuRoboczego()
+        {
+            Dane.Zapisz();
+            SGTHelper.Polacz(Dane.Plik);
+            using (var form = new FormRozliczacz(false))
+            {
+                IntPtr uchwyt = form.Handle;
+                ListView lista = Dane.Pole<ListView>(form, "listViewLogi");
+                lista.Items.AddRange(Enumerable.Range(0, 2001).Select(i => new ListViewItem("wpis " + i)).ToArray());
+                BackgroundWorker worker = Dane.Pole<BackgroundWorker>(form, "rozliczaczWorker");
+                Exception blad = null;
+                worker.RunWorkerCompleted += (s, e) => blad = e.Error;
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    worker.RunWorkerAsync();
+                    while (worker.IsBusy)
+                        Application.DoEvents();
+                }
+                finally { Control.CheckForIllegalCrossThreadCalls = false; }
+
+                Assert.Null(blad);
+                Assert.Equal(2001, lista.Items.Count);
+                Assert.EndsWith("Brak nierozliczonych wpłat od PayU", lista.Items[2000].Text);
+            }
+        }
     }
 }

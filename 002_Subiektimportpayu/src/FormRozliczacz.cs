@@ -225,13 +225,9 @@ namespace Subiekt_import_payu
 
         private void DodajInfoDoListy(string tresc, EtypInfo typInfo)
         {
-            // The log keeps about 2000 entries by dropping the oldest one.
-            if (this.listViewLogi.Items.Count > 2000)
-                this.listViewLogi.Items.RemoveAt(0);
-
             ListViewItem item = new ListViewItem();
-            // The item is built on the calling thread. Invoke adds it on the UI thread, because
-            // this method is also called from DoWork.
+            // The item is built on the calling thread. Invoke trims the log and adds the item on the
+            // UI thread, because this method is also called from DoWork.
             item.Text = DateTime.Now + " - " + tresc;
             switch (typInfo)
             {
@@ -263,6 +259,9 @@ namespace Subiekt_import_payu
 
             this.Invoke(new MethodInvoker(delegate ()
             {
+                // The log keeps about 2000 entries by dropping the oldest one.
+                if (this.listViewLogi.Items.Count > 2000)
+                    this.listViewLogi.Items.RemoveAt(0);
                 this.listViewLogi.Items.Add(item).EnsureVisible();
             }));
         }
