@@ -167,11 +167,13 @@ namespace Subiekt_import_payu
                                     catch (Exception ex)
                                     {
                                         DodajInfoDoListy("Błąd przy rozliczaniu rozrachunku dla tej wpłaty: " + ex.Message, EtypInfo.Blad);
+                                        try { fVzrod.Zamknij(); fVzrod = null; } catch { }
                                     }
                                 }
                             }
-                            // The receipt is closed only in the branch where settlements existed.
-                            // In the other branch the run returns at once.
+                            // The receipt is closed, here or after an error in the catch below, only
+                            // in the branch where settlements existed. In the other branch the run
+                            // returns at once.
                             try { fVcel.Zamknij(); fVcel = null; } catch { }
                         }
                         else
@@ -192,6 +194,7 @@ namespace Subiekt_import_payu
                             DodajInfoDoListy("Błąd przy rozliczaniu wpłaty " + fVcel.Tytulem + " z " + fVcel.Data + ": " + ex.Message, EtypInfo.Blad);
                         else
                             DodajInfoDoListy("Błąd przy rozliczaniu wpłaty " + i + ": " + ex.Message, EtypInfo.Blad);
+                        try { fVcel.Zamknij(); fVcel = null; } catch { }
                     }
 
                     // The progress is based on i before it is incremented. With 5 receipts the
