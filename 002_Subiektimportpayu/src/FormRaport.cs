@@ -143,9 +143,11 @@ namespace Subiekt_import_payu
 
         private void eksportujDoExcelaToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            ExcelPackage xls = null;
+            SaveFileDialog sfd = null;
             try
             {
-                ExcelPackage xls = new ExcelPackage();
+                xls = new ExcelPackage();
                 xls.Workbook.Worksheets.Add("Raport");
 
                 // EPPlus worksheet indexes start at 1 here, so this is the sheet just added.
@@ -177,7 +179,7 @@ namespace Subiekt_import_payu
                     ws.Row(i + 2).Style.Fill.BackgroundColor.SetColor(dataGridView1.Rows[i].DefaultCellStyle.BackColor);
                 }
 
-                SaveFileDialog sfd = new SaveFileDialog();
+                sfd = new SaveFileDialog();
                 sfd.Filter = "Excel|*.xls";
                 sfd.Title = "Zapisz raport Importu";
                 sfd.FileName = "Raport Importu";
@@ -193,6 +195,15 @@ namespace Subiekt_import_payu
             {
                 // Any failure while building or saving is shown to the user, not rethrown.
                 MessageBox.Show(ex.Message, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                // The workbook and the dialog are released whether the export was saved, cancelled
+                // or failed.
+                if (xls != null)
+                    xls.Dispose();
+                if (sfd != null)
+                    sfd.Dispose();
             }
         }
     }
