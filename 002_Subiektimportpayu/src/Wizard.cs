@@ -124,9 +124,10 @@ namespace Subiekt_import_payu
 
                 string idPlatnosci = Pole(pola, kOrderId);
                 string idTransakcji = Pole(pola, kIdTransakcji);
+                FinDokument wplata = null;
                 try
                 {
-                    FinDokument wplata = SGTHelper.finManager.DodajWplate();
+                    wplata = SGTHelper.finManager.DodajWplate();
                     wplata.RachunekId = idRachunku;
                     wplata.KontrahentId = idKh;
                     wplata.Data = DateTime.ParseExact(Pole(pola, kData), "yyyy-MM-dd", CultureInfo.InvariantCulture);
@@ -141,6 +142,8 @@ namespace Subiekt_import_payu
                 catch (Exception ex)
                 {
                     Wyslij(new WiadomoscDoBG(ErodzajInfo.Dokument, wiersz, false, "Błąd", ex.Message) { idPlatnosci = idPlatnosci, idTransakcji = idTransakcji });
+                    // As in FormRozliczacz, a document left open by the error is closed too.
+                    try { wplata.Zamknij(); } catch { }
                 }
             }
             Wyslij(new WiadomoscDoBG(ErodzajInfo.Komunikat, "Zakończono import"));
