@@ -108,18 +108,17 @@ namespace Subiekt_import_payu
                     {
                         // Open settlements are fetched again for every receipt, because earlier
                         // matches may have settled some of them or reduced what is left on them.
-                        nierozliczoneRozrachunki = new List<int>();
                         nierozliczoneRozrachunki = SGTHelper.PobierzNierozliczoneRozrachunki(idKh);
                         if (nierozliczoneRozrachunki.Count > 0)
                         {
                             fVcel = SGTHelper.finManager.Wczytaj(nierozliczoneWplaty[i]);
-                            OpisPrac = "Sprawdzanie wpłaty " + ((InsERT.FinDokument)fVcel).NumerPelny;
+                            OpisPrac = "Sprawdzanie wpłaty " + fVcel.NumerPelny;
                             rozliczaczWorker.ReportProgress(-1);
                             // Receipts with no amount left to settle are skipped, but they are
                             // still closed below.
                             if (fVcel.WartoscBiezacaWaluta > 0)
                             {
-                                DodajInfoDoListy("Analiza wpłaty " + ((InsERT.FinDokument)fVcel).Tytulem + " z " + ((InsERT.FinDokument)fVcel).Data, EtypInfo.Wyroznij);
+                                DodajInfoDoListy("Analiza wpłaty " + fVcel.Tytulem + " z " + fVcel.Data, EtypInfo.Wyroznij);
                                 DodajInfoDoListy("Znaleziono " + nierozliczoneRozrachunki.Count + " nierozliczonych rozrachunków kontrahenta PayU", EtypInfo.Normal);
                                 
                                 foreach (int nierozliczonyRozrachunkiID in nierozliczoneRozrachunki)
@@ -199,7 +198,7 @@ namespace Subiekt_import_payu
 
                     // The progress is based on i before it is incremented. With 5 receipts the
                     // last report is 4/5*100 = 80, so the loop never reports 100 itself.
-                    rozliczaczWorker.ReportProgress((int)((decimal)i / (decimal)nierozliczoneWplaty.Count * 100));
+                    rozliczaczWorker.ReportProgress((int)((decimal)i / nierozliczoneWplaty.Count * 100));
                 }
             }
             else if (nierozliczoneWplaty.Count == 0)
