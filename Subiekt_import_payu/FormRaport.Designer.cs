@@ -140,7 +140,7 @@ namespace Subiekt_import_payu
             this.Name = "FormRaport";
             this.ShowIcon = false;
             this.Text = "Okno raportu";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CheckListForm_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormRaport_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();

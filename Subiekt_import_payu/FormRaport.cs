@@ -135,7 +135,7 @@ namespace Subiekt_import_payu
         /// Closing only hides the window, so the same instance and its rows survive for the next
         /// show or export.
         /// </summary>
-        private void CheckListForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormRaport_FormClosing(object sender, FormClosingEventArgs e)
         {
             e.Cancel = true;
             Hide();
