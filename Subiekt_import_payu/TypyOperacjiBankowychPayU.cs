@@ -4,7 +4,6 @@ namespace Subiekt_import_payu
 {
     public class TypOperacjiBankowejPayU
     {
-        // Definicja klasy
         public string Nazwa { get; set; }
         public ETypyOperacji Typ { get; set; }
 
